@@ -17,8 +17,13 @@ namespace botty
             cmbMapa.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Stops any run, drops the loaded program and shows the chosen board at its start.
+        /// </summary>
         private TestCase LoadBoard()
         {
+            tmrEjecucion.Stop();
+            m_cpu = null;
             TestCase testCase = new TestCase(Properties.Resources.ResourceManager.GetString("map_" + cmbMapa.SelectedIndex));
             ShowBoard(testCase);
             return testCase;
@@ -31,8 +36,6 @@ namespace botty
 
         private bool Compile()
         {
-            tmrEjecucion.Stop();
-            m_cpu = null;
             TestCase testCase = LoadBoard();
             try
             {
@@ -75,8 +78,6 @@ namespace botty
 
         private void cmbMapa_SelectedIndexChanged(object sender, EventArgs e)
         {
-            tmrEjecucion.Stop();
-            m_cpu = null;
             LoadBoard();
         }
 
