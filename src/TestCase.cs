@@ -84,13 +84,18 @@ namespace botty
 
         public bool Marked()
         {
-            // The cell ahead must lie inside the grid, or indexing throws.
-            return W[RobotR + dr[CurrentDirection], RobotC + dc[CurrentDirection]];
+            // A cell ahead outside the grid is never marked.
+            int r = RobotR + dr[CurrentDirection];
+            int c = RobotC + dc[CurrentDirection];
+            return r >= 0 && r < R && c >= 0 && c < C && W[r, c];
         }
 
         public bool CanMove()
         {
-            return !this.M[this.RobotR + dr[CurrentDirection], this.RobotC + dc[CurrentDirection]];
+            // A cell ahead outside the grid blocks the robot like a wall.
+            int r = this.RobotR + dr[CurrentDirection];
+            int c = this.RobotC + dc[CurrentDirection];
+            return r >= 0 && r < this.R && c >= 0 && c < this.C && !this.M[r, c];
         }
 
         public void Mark()

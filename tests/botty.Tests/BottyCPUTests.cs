@@ -99,6 +99,11 @@ namespace botty.Tests
             Assert.Equal(1, cpu.NextInstruction());
             Assert.Equal(InstructionExitCode.TRY_INVALID_MOVE, cpu.Next());
             Assert.Equal(3, cpu.GetTestCase().RobotC);
+
+            // With no ring of walls the cell ahead of the robot can lie outside the grid.
+            const string Cell = "1 1\n0\n1 1\n1 1";
+            Assert.Equal(InstructionExitCode.TRY_INVALID_MOVE, Run(new BottyCPU(new TestCase(Cell), "move\nexit")));
+            Assert.Equal(InstructionExitCode.END, Run(new BottyCPU(new TestCase(Cell), "marked\ncgoto m\nblocked\ncgoto e\nlabel m\nmove\nlabel e\nexit")));
         }
 
         [Fact]
