@@ -24,7 +24,7 @@ namespace botty
         /// Throws on the first bad line, duplicate label, undefined jump target, or a program with
         /// no EXIT.
         /// </summary>
-        public BottyCPU(TestCase tc, string file)
+        public BottyCPU(TestCase tc, string program)
         {
             m_pointer = 0;
             m_flag = false;
@@ -34,7 +34,7 @@ namespace botty
             m_boardState = tc;
 
             int line = 0;
-            StringReader sr = new StringReader(file);
+            StringReader sr = new StringReader(program);
             while (true)
             {
                 // Incremented before reading, so line numbers are 1-based and count blank lines.
@@ -133,8 +133,8 @@ namespace botty
                     throw new Exception(string.Format("Instrucción Inválida En La Línea {0}.", line));
                 }
             }
-            // Checked only after the whole file is read, so jumps may name labels defined further
-            // down.
+            // Checked only after the whole program is read, so jumps may name labels defined
+            // further down.
             foreach (KeyValuePair<int, string> pair in m_goto)
             {
                 if (!m_labels.ContainsKey(pair.Value))

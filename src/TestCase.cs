@@ -28,12 +28,12 @@ namespace botty
       
 
         /// <summary>
-        /// file holds the map text itself, not a path: "R C", then R rows of C space-separated
+        /// map holds the map text itself, not a path: "R C", then R rows of C space-separated
         /// cells, then robot row and column, then target row and column.
         /// </summary>
-        public TestCase(string file)
+        public TestCase(string map)
         {
-            StringReader sr = new StringReader(file);
+            StringReader sr = new StringReader(map);
 
             string line;
             string[] values;
