@@ -149,7 +149,7 @@ namespace botty
             // not checked.
             if (!m_operations.Exists(u => u == Instructions.EXIT))
             {
-                throw new Exception(string.Format("No Existe Una Instrucción De Tipo 'EXIT' En Su Programa."));
+                throw new Exception("No Existe Una Instrucción De Tipo 'EXIT' En Su Programa.");
             }
         }
 
